@@ -87,7 +87,8 @@ public class MapScriptTests
         Assert.Equal(new[] { (1, true, 16), (1, false, 18), (3, true, 16), (3, false, 18) }, steps);
         Assert.Equal(68, Named(script, "CT_DPSPopDrop").Count);
 
-        Assert.Empty(Named(Start(7, 0, 2, 2, 2, 2), "CT_ModifyUnitDPS").Concat(Named(Start(7, 0, 2, 2, 2, 2), "CT_DPSPop")));
+        RMScript noTeamOne = Start(7, 0, 2, 2, 2, 2);
+        Assert.Empty(Named(noTeamOne, "CT_ModifyUnitDPS").Concat(Named(noTeamOne, "CT_DPSPop")));
     }
 
     [Fact]
