@@ -18,6 +18,7 @@ public partial class RMScript : RandomMap
     {
         string group = "AA_AttackGroup" + m_CurrentGroupIndex;
         int trigger = CreateTrigger("AA_SpawnAIAttack" + m_CurrentGroupIndex++);
+        SwitchToTrigger(trigger);
         TriggerCondition_Timer(delay);
         foreach (UnitDataSet unitData in units)
         {
@@ -29,7 +30,7 @@ public partial class RMScript : RandomMap
 
     void UtilsAH_SetAttackComplete(float seconds)
     {
-        CreateTrigger("AH_SetAttackComplete" + m_CurrentForceCompleteIndex++);
+        SwitchToTrigger(CreateTrigger("AH_SetAttackComplete" + m_CurrentForceCompleteIndex++));
         TriggerCondition_Timer(seconds);
         // Named like VILLAGES_DESTROYED, the plainest choice.
         TriggerEffect_QuestVarSet("ATTACKS_COMPLETE", 1);
@@ -37,7 +38,7 @@ public partial class RMScript : RandomMap
 
     void UtilsCT_ForcePlayerPopCosts(int player, List<string> units)
     {
-        CreateTrigger("CT_ForcePlayerPopCosts" + m_CurrentCTTriggerIndex++);
+        SwitchToTrigger(CreateTrigger("CT_ForcePlayerPopCosts" + m_CurrentCTTriggerIndex++));
         SetTriggerRunImmediately(true);
         foreach (string unit in units)
         {
@@ -48,7 +49,7 @@ public partial class RMScript : RandomMap
 
     void UtilsCT_ModifyUnitDPS(int player, List<string> units, float vsCavalry, float vsInfantry, float vsArcher, float vsSiege, bool physical)
     {
-        CreateTrigger("CT_ModifyUnitDPS" + m_CurrentCTTriggerIndex++);
+        SwitchToTrigger(CreateTrigger("CT_ModifyUnitDPS" + m_CurrentCTTriggerIndex++));
         SetTriggerRunImmediately(true);
         ChangeUnitDPS(player, units, new float[] { vsCavalry, vsInfantry, vsArcher, vsSiege }, physical);
     }

@@ -38,7 +38,7 @@ public partial class RMScript : RandomMap
         for (int i = 1; i <= 7; ++i)
         {
             // Each trigger name carries i, so the seven triggers don't collide.
-            CreateTrigger("DISPLAY_TEXT_V" + i, true, true, false, 4, false, false);
+            SwitchToTrigger(CreateTrigger("DISPLAY_TEXT_V" + i, true, true, false, 4, false, false));
             // The check is "==" and not ">=", so each trigger matches one exact count of destroyed
             // villages, from 1 to 7. Each count shows its own popup. A count above 7 shows
             // nothing.

@@ -53,7 +53,10 @@ public class RandomMap
     public static int GetPlayerTeam(int player) { return s_PlayerTeams[player]; }
     public void Info(string text) { Console.WriteLine(text); }
 
-    /// <summary>Every trigger made, in order; a trigger's index is what SwitchToTrigger takes.</summary>
+    /// <summary>
+    /// Every trigger made, in order; a trigger's index is what SwitchToTrigger takes. A new trigger
+    /// isn't made current: conditions and effects go to the trigger last switched to.
+    /// </summary>
     public readonly List<Trigger> Triggers = new List<Trigger>();
     Trigger m_Current;
 
@@ -66,8 +69,7 @@ public class RandomMap
 
     int AddTrigger(string name, object[] flags)
     {
-        m_Current = new Trigger { Name = name, Flags = flags };
-        Triggers.Add(m_Current);
+        Triggers.Add(new Trigger { Name = name, Flags = flags });
         return Triggers.Count - 1;
     }
 
