@@ -147,12 +147,12 @@ public partial class RMScript : RandomMap
                                                                  new UnitDataSet("Gr_Arc_Toxotai", 2)   };
         List<UnitDataSet> discordAttack34 = new List<UnitDataSet> { new UnitDataSet("Gr_Inf_Pezhetairoi_R", 4),
                                                                  new UnitDataSet("Gr_Cav_Hippikon", 3)  };
-        List<UnitDataSet> sieegeAssault1  = new List<UnitDataSet> { new UnitDataSet("Gr_Shp_Trireme", 1)       };
-        List<UnitDataSet> sieegeAssault2  = new List<UnitDataSet> { new UnitDataSet("Gr_Shp_Trireme", 3)       };
-        List<UnitDataSet> sieegeAssault3  = new List<UnitDataSet> { new UnitDataSet("Gr_Shp_CatTrireme", 1)    };
-        List<UnitDataSet> sieegeAssault4  = new List<UnitDataSet> { new UnitDataSet("Gr_Sie_BatteringRam", 1)  };
-        List<UnitDataSet> sieegeAssault5  = new List<UnitDataSet> { new UnitDataSet("Gr_Sie_Ballista", 1)      };
-        List<UnitDataSet> sieegeAssault6  = new List<UnitDataSet> { new UnitDataSet("Gr_Sie_Helepolis_R", 1)   };
+        List<UnitDataSet> siegeAssault1   = new List<UnitDataSet> { new UnitDataSet("Gr_Shp_Trireme", 1)       };
+        List<UnitDataSet> siegeAssault2   = new List<UnitDataSet> { new UnitDataSet("Gr_Shp_Trireme", 3)       };
+        List<UnitDataSet> siegeAssault3   = new List<UnitDataSet> { new UnitDataSet("Gr_Shp_CatTrireme", 1)    };
+        List<UnitDataSet> siegeAssault4   = new List<UnitDataSet> { new UnitDataSet("Gr_Sie_BatteringRam", 1)  };
+        List<UnitDataSet> siegeAssault5   = new List<UnitDataSet> { new UnitDataSet("Gr_Sie_Ballista", 1)      };
+        List<UnitDataSet> siegeAssault6   = new List<UnitDataSet> { new UnitDataSet("Gr_Sie_Helepolis_R", 1)   };
         List<UnitDataSet> Challenge1      = new List<UnitDataSet> { new UnitDataSet("Gr_Inf_Somatophylaz_R", 3) };
         List<UnitDataSet> ChallengeFinal  = new List<UnitDataSet> { new UnitDataSet("Gr_Cav_Hetairoi_E", 4)    };
         List<UnitDataSet> ChallengeSeekQst2 = new List<UnitDataSet> { new UnitDataSet("Gr_Cav_Hetairoi_E", 7)  };
@@ -180,7 +180,7 @@ public partial class RMScript : RandomMap
         MultiBaseAttack(500f, sAttackSpezi3, m_BaseList02, 0);
         MultiBaseAttack(540f, sAttackSpezi4, m_BaseList01, 0);
         MultiBaseAttack(540f, discordAttack2, m_BaseList02, 0);
-        MultiBaseAttack(545f, sieegeAssault1, m_BaseListNaval, 0); // naval transport
+        MultiBaseAttack(545f, siegeAssault1, m_BaseListNaval, 0); // naval transport
         MultiBaseAttack(600f, sAttackSpezi4, m_BaseList01, 0);
         MultiBaseAttack(600f, sAttackSpezi3, m_BaseList02, 0);
         MultiBaseAttack(640f, sAttackSpezi4, m_BaseList01, 0);
@@ -198,10 +198,10 @@ public partial class RMScript : RandomMap
         MultiBaseAttack(780f, discordAttack, m_BaseList02, 0);
         // The battering ram goes only to the two direct routes. The AI functions there differ from
         // the regular routes that share their spawn points.
-        MultiBaseAttack(845f, sieegeAssault4, m_BaseListDirectAttack, 0);  // battering ram assault directly against base
+        MultiBaseAttack(845f, siegeAssault4, m_BaseListDirectAttack, 0);  // battering ram assault directly against base
         MultiBaseAttack(850f, discordAttack5, m_BaseList01, 0);
         MultiBaseAttack(850f, discordAttack4, m_BaseList02, 4);
-        MultiBaseAttack(855f, sieegeAssault1, m_BaseListNaval, 0); // second naval transport
+        MultiBaseAttack(855f, siegeAssault1, m_BaseListNaval, 0); // second naval transport
 
         MultiBaseAttack(890f, discordAttack, m_BaseList01, 0);
         // This uses the same routes and units as the previous line. The second copy is added only
@@ -222,16 +222,16 @@ public partial class RMScript : RandomMap
         if (r == 1)
         {
             // The ram on m_BaseList01 always spawns. The one on m_BaseList02 needs 7 markets.
-            MultiBaseAttack(1020f, sieegeAssault4, m_BaseList01, 0);
-            MultiBaseAttack(1020f, sieegeAssault4, m_BaseList02, 7);
+            MultiBaseAttack(1020f, siegeAssault4, m_BaseList01, 0);
+            MultiBaseAttack(1020f, siegeAssault4, m_BaseList02, 7);
         }
         else if (r == 2)
         {
             // The ram on m_BaseList01 needs 7 markets. The one on m_BaseList02 always spawns.
-            MultiBaseAttack(1020f, sieegeAssault4, m_BaseList01, 7);
-            MultiBaseAttack(1020f, sieegeAssault4, m_BaseList02, 0);
+            MultiBaseAttack(1020f, siegeAssault4, m_BaseList01, 7);
+            MultiBaseAttack(1020f, siegeAssault4, m_BaseList02, 0);
         }
-        MultiBaseAttack(1020f, sieegeAssault2, m_BaseListNaval, 0);
+        MultiBaseAttack(1020f, siegeAssault2, m_BaseListNaval, 0);
         MultiBaseAttack(1020f, discordAttack10, m_BaseList01, 0);
         MultiBaseAttack(1020f, discordAttack9, m_BaseList02, 0);
         MultiBaseAttack(1070f, discordAttack10, m_BaseList01, 3);
@@ -243,7 +243,7 @@ public partial class RMScript : RandomMap
 
         MultiBaseAttack(1100f, discordAttack9, m_BaseList01, 0);
         MultiBaseAttack(1100f, discordAttack9, m_BaseList02, 0);
-        MultiBaseAttack(1140f, sieegeAssault6, m_BaseList01, 0);
+        MultiBaseAttack(1140f, siegeAssault6, m_BaseList01, 0);
         MultiBaseAttack(1153f, discordAttack7, m_BaseList02, 3);
 
         MultiBaseAttack(1200f, discordAttack20, m_BaseList01, 0);
@@ -261,11 +261,11 @@ public partial class RMScript : RandomMap
 
         MultiBaseAttack(1300f, discordAttack23, m_BaseList01, 0);
         MultiBaseAttack(1300f, discordAttack23, m_BaseList02, 0);
-        MultiBaseAttack(1315f, sieegeAssault1, m_BaseListNaval, 0);
+        MultiBaseAttack(1315f, siegeAssault1, m_BaseListNaval, 0);
         // These three ships are one second apart. Each later one needs more markets (0, 3, 5), so
         // fewer survive to spawn as markets fall.
-        MultiBaseAttack(1316f, sieegeAssault1, m_BaseListNaval, 3);
-        MultiBaseAttack(1317f, sieegeAssault1, m_BaseListNaval, 5);
+        MultiBaseAttack(1316f, siegeAssault1, m_BaseListNaval, 3);
+        MultiBaseAttack(1317f, siegeAssault1, m_BaseListNaval, 5);
         MultiBaseAttack(1330f, discordAttack23, m_BaseList01, 0);
         MultiBaseAttack(1330f, discordAttack33, m_BaseList02, 0);
         MultiBaseAttack(1345f, discordAttack23, m_BaseList01, 4);
@@ -277,8 +277,8 @@ public partial class RMScript : RandomMap
         MultiBaseAttack(1400f, discordAttack9, m_BaseList02, 0);
 
         // The second ballista set needs 5 markets, so with fewer only m_BaseList01 gets ballistas.
-        MultiBaseAttack(1400f, sieegeAssault5, m_BaseList01, 0); // ballista
-        MultiBaseAttack(1400f, sieegeAssault5, m_BaseList02, 5); // ballista
+        MultiBaseAttack(1400f, siegeAssault5, m_BaseList01, 0); // ballista
+        MultiBaseAttack(1400f, siegeAssault5, m_BaseList02, 5); // ballista
 
         MultiBaseAttack(1430f, discordAttack, m_BaseList01, 0);
         // Two waves hit m_BaseList01 at 1430. The larger one needs 4 markets.
@@ -287,8 +287,8 @@ public partial class RMScript : RandomMap
 
         // This ship comes at the same time as the land waves. It needs 3 markets, while the
         // catapult trireme at 1440 always spawns.
-        MultiBaseAttack(1430f, sieegeAssault1, m_BaseListNaval, 3);
-        MultiBaseAttack(1440f, sieegeAssault3, m_BaseListNaval, 0);
+        MultiBaseAttack(1430f, siegeAssault1, m_BaseListNaval, 3);
+        MultiBaseAttack(1440f, siegeAssault3, m_BaseListNaval, 0);
         MultiBaseAttack(1445f, discordAttack21, m_BaseList02, 0);
 
         //---- support for lowlands
