@@ -8,27 +8,27 @@ public partial class RMScript : RandomMap
         // This is the unit list passed to UtilsCT_ForcePlayerPopCosts for player 2, the same
         // player every attack below spawns for. It covers the classes used in the waves, except
         // the Hetairoi_E challenge units. "Gr_Shp_Trireme" appears twice.
-        List<string> o_class2spawner = new List<string>();
-        o_class2spawner.Add("Gr_Inf_Spearman");
-        o_class2spawner.Add("Gr_Inf_Hypaspist");
-        o_class2spawner.Add("Gr_Inf_Hoplite");
-        o_class2spawner.Add("Gr_Arc_Toxotai");
-        o_class2spawner.Add("Gr_Arc_Peltast");
-        o_class2spawner.Add("Gr_Cav_Sarissophoroi");
-        o_class2spawner.Add("Gr_Cav_Podromos");
-        o_class2spawner.Add("Gr_Cav_Hippikon");
-        o_class2spawner.Add("Gr_Shp_Trireme");
-        o_class2spawner.Add("Gr_Shp_Trireme");
-        o_class2spawner.Add("Gr_Shp_CatTrireme");
-        o_class2spawner.Add("Gr_Sie_BatteringRam");
-        o_class2spawner.Add("Gr_Sie_Ballista");
-        o_class2spawner.Add("Gr_Sie_Palintonon");
-        o_class2spawner.Add("Gr_Inf_Phalanx_R");
-        o_class2spawner.Add("Gr_Inf_Pezhetairoi_R");
-        o_class2spawner.Add("Gr_Inf_Somatophylaz_R");
-        o_class2spawner.Add("Gr_Cav_Hetairoi_R");
-        o_class2spawner.Add("Gr_Sie_Helepolis_R");
-        UtilsCT_ForcePlayerPopCosts(2, o_class2spawner);
+        List<string> spawnedUnits = new List<string>();
+        spawnedUnits.Add("Gr_Inf_Spearman");
+        spawnedUnits.Add("Gr_Inf_Hypaspist");
+        spawnedUnits.Add("Gr_Inf_Hoplite");
+        spawnedUnits.Add("Gr_Arc_Toxotai");
+        spawnedUnits.Add("Gr_Arc_Peltast");
+        spawnedUnits.Add("Gr_Cav_Sarissophoroi");
+        spawnedUnits.Add("Gr_Cav_Podromos");
+        spawnedUnits.Add("Gr_Cav_Hippikon");
+        spawnedUnits.Add("Gr_Shp_Trireme");
+        spawnedUnits.Add("Gr_Shp_Trireme");
+        spawnedUnits.Add("Gr_Shp_CatTrireme");
+        spawnedUnits.Add("Gr_Sie_BatteringRam");
+        spawnedUnits.Add("Gr_Sie_Ballista");
+        spawnedUnits.Add("Gr_Sie_Palintonon");
+        spawnedUnits.Add("Gr_Inf_Phalanx_R");
+        spawnedUnits.Add("Gr_Inf_Pezhetairoi_R");
+        spawnedUnits.Add("Gr_Inf_Somatophylaz_R");
+        spawnedUnits.Add("Gr_Cav_Hetairoi_R");
+        spawnedUnits.Add("Gr_Sie_Helepolis_R");
+        UtilsCT_ForcePlayerPopCosts(2, spawnedUnits);
 
         // This applies population-based damage scaling to every player on team 1.
         AddDPSHandlers(1);
