@@ -342,7 +342,7 @@ public partial class RMScript : RandomMap {
 
         public UnitTechInfo(string strUnitType, int nChampionTech, int nMinAge, FactorySubType nSubType, bool bIsAdvisor, UnitClassType nClass, UnitRoleType nRole, UnitAttackInfo nUnitAttackInfo) {
             UnitType = strUnitType;
-            ChampionTech = nChampionTech; ;
+            ChampionTech = nChampionTech;
             MinAge = nMinAge;
             SubType = nSubType;
             IsAdvisor = bIsAdvisor;
