@@ -32,7 +32,7 @@ public partial class RMScript : RandomMap
     {
         SwitchToTrigger(CreateTrigger("AH_SetAttackComplete" + m_CurrentForceCompleteIndex++));
         TriggerCondition_Timer(seconds);
-        // Named like VILLAGES_DESTROYED, the plainest choice.
+        // A quest variable named like VILLAGES_DESTROYED, set to 1 once the attacks are over.
         TriggerEffect_QuestVarSet("ATTACKS_COMPLETE", 1);
     }
 
@@ -42,7 +42,7 @@ public partial class RMScript : RandomMap
         SetTriggerRunImmediately(true);
         foreach (string unit in units)
         {
-            // A cost of 0, the plainest choice: the spawned waves never meet the player's pop cap.
+            // A cost of 0: the spawned waves never meet the player's pop cap.
             TriggerEffect_ModifyProtounit(player, unit, ModifyProtoUnitFields.PopulationCount, 0);
         }
     }

@@ -7,7 +7,7 @@ using Fields = RMScript.ModifyProtoUnitFields;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The map's jobs, through the entry the engine calls, read from the triggers the stand-in recorded.
+/// What the map does, through the entry the engine calls, read from the triggers the stand-in recorded.
 /// </summary>
 public class MapScriptTests
 {
